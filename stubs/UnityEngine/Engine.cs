@@ -60,6 +60,7 @@ namespace UnityEngine {
 			}
 		}
 
+		// Start goes to the behaviours of active objects not started yet, the other messages to the started ones.
 		static void Broadcast (string message, bool start) {
 			foreach (GameObject go in objects.ToArray ()) {
 				foreach (Component c in go.components.ToArray ()) {
