@@ -39,9 +39,8 @@ namespace UnityEngine {
 			Broadcast ("Start", true);
 			Broadcast ("Update", false);
 			foreach (var co in coroutines.ToArray ()) {
-				if (!Alive (co.owner.gameObject)) {
-					coroutines.Remove (co);
-				} else if (!(co.routine.Current is WWW www && !www.isDone) && !co.routine.MoveNext ()) {
+				bool waiting = co.routine.Current is WWW www && !www.isDone;
+				if (!Alive (co.owner.gameObject) || !waiting && !co.routine.MoveNext ()) {
 					coroutines.Remove (co);
 				}
 			}

@@ -13,8 +13,9 @@ namespace UnityEngine {
 		/// <summary>The first behaviour of type T on an active object.</summary>
 		public static T FindObjectOfType<T> () where T : Component {
 			foreach (GameObject go in Engine.objects) {
-				if (go.activeSelf && go.GetComponent<T> () != null) {
-					return go.GetComponent<T> ();
+				T found = go.activeSelf ? go.GetComponent<T> () : null;
+				if (found != null) {
+					return found;
 				}
 			}
 			return null;
