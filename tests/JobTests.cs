@@ -226,7 +226,8 @@ public class JobTests {
 	public void ThePromoOpensOnlyAWebLink (string link, bool opens) {
 		TcpListener server = new TcpListener (IPAddress.Loopback, 0);
 		server.Start ();
-		string image = "http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/image.png";
+		string address = "http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port;
+		string image = address + "/image.png";
 		Task.Run (async () => {
 			while (true) {
 				using (TcpClient client = await server.AcceptTcpClientAsync ()) {
@@ -243,7 +244,7 @@ public class JobTests {
 				}
 			}
 		});
-		HttpClient.DefaultProxy = new WebProxy ("http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port);
+		HttpClient.DefaultProxy = new WebProxy (address);
 		Load ("Main");
 		Assert.Contains ("[button -500,150]", Engine.drawn);
 		more promo = GameObject.Find ("promo").GetComponent<more> ();
