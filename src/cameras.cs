@@ -4,11 +4,7 @@ using UnityEngine;
 /// Switches between cameras tagged "cam"; exactly one is active after each switch.
 /// </summary>
 public class cameras : MonoBehaviour {
-	/// <summary>
-	/// Static, so the index carries over between scene loads and can start on a camera other than
-	/// 0.
-	/// </summary>
-	public static int carIndex = 0;
+	public int carIndex = 0;
 	public GameObject[] Cameras ;
 	// Use this for initialization
 	void Start () {

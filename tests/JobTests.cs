@@ -27,7 +27,6 @@ public class JobTests {
 		PlayerPrefs.DeleteAll ();
 		Engine.objects.Clear ();
 		Engine.running = true;
-		cameras.carIndex = 0;
 		// Nothing listens there: the promo downloads fail at once on this machine.
 		HttpClient.DefaultProxy = new WebProxy ("http://127.0.0.1:9");
 		Console.SetOut (printed);
