@@ -26,6 +26,10 @@ public class more : MonoBehaviour {
 		// The downloaded text is used as-is as the image address.
 		WWW www = new WWW (photourl);
 		yield return www;
+		// A failed or empty download loads no image, so the promo stays hidden.
+		if (!string.IsNullOrEmpty (www.error) || www.bytes.Length == 0) {
+			yield break;
+		}
 		renderer.material.mainTexture = www.texture;
 		image = www.texture;
 		

@@ -13,19 +13,22 @@ namespace UnityEngine {
 			download = Get (url);
 		}
 
-		// A failed download leaves the body empty, as in Unity.
-		static async Task<byte[]> Get (string url) {
+		// A failed download leaves the body empty and says why in error, as in Unity.
+		async Task<byte[]> Get (string url) {
 			try {
 				using (HttpClient client = new HttpClient ()) {
 					return await client.GetByteArrayAsync (url);
 				}
-			} catch (Exception) {
+			} catch (Exception e) {
+				error = e.Message;
 				return new byte[0];
 			}
 		}
 
 		public bool isDone { get { return download.IsCompleted; } }
-		public string text { get { return Encoding.UTF8.GetString (download.Result); } }
-		public Texture2D texture { get { return new Texture2D (download.Result); } }
+		public string error { get; private set; }
+		public byte[] bytes { get { return download.Result; } }
+		public string text { get { return Encoding.UTF8.GetString (bytes); } }
+		public Texture2D texture { get { return new Texture2D (bytes); } }
 	}
 }
