@@ -10,6 +10,7 @@ namespace UnityEngine {
 		public static List<(string name, Action build)> scenes = new List<(string, Action)> ();
 		public static List<GameObject> objects = new List<GameObject> ();
 		public static HashSet<KeyCode> held = new HashSet<KeyCode> ();
+		internal static HashSet<KeyCode> heldBefore = new HashSet<KeyCode> ();
 		public static (float x, float y)? click;
 		/// <summary>What GUI.Label and GUI.Button drew in the last frame.</summary>
 		public static List<string> drawn = new List<string> ();
@@ -47,7 +48,8 @@ namespace UnityEngine {
 			drawn.Clear ();
 			Broadcast ("OnGUI", false);
 			click = null;
-			held.Clear ();
+			heldBefore = held;
+			held = new HashSet<KeyCode> ();
 		}
 
 		/// <summary>

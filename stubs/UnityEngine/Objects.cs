@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine {
 	public class Object {
@@ -10,15 +11,18 @@ namespace UnityEngine {
 			((target as Component)?.gameObject ?? (GameObject)target).kept = true;
 		}
 
+		public static void Destroy (Object target) {
+			Engine.objects.Remove ((GameObject)target);
+		}
+
 		/// <summary>The first behaviour of type T on an active object.</summary>
 		public static T FindObjectOfType<T> () where T : Component {
-			foreach (GameObject go in Engine.objects) {
-				T found = go.activeSelf ? go.GetComponent<T> () : null;
-				if (found != null) {
-					return found;
-				}
-			}
-			return null;
+			return FindObjectsOfType<T> ().FirstOrDefault ();
+		}
+
+		/// <summary>The behaviours of type T on active objects, in scene order.</summary>
+		public static T[] FindObjectsOfType<T> () where T : Component {
+			return Engine.objects.Where (go => go.activeSelf).Select (go => go.GetComponent<T> ()).Where (c => c != null).ToArray ();
 		}
 	}
 

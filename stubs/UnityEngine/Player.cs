@@ -42,8 +42,9 @@ namespace UnityEngine {
 	public enum KeyCode { Escape = 27 }
 
 	public static class Input {
-		public static bool GetKey (KeyCode key) {
-			return Engine.held.Contains (key);
+		/// <summary>True in the frame where the key is held and was not held the frame before.</summary>
+		public static bool GetKeyDown (KeyCode key) {
+			return Engine.held.Contains (key) && !Engine.heldBefore.Contains (key);
 		}
 	}
 
