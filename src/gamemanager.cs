@@ -23,7 +23,7 @@ public class gamemanager : MonoBehaviour {
 		// Fixed countdown of 400 seconds for every level.
 		time = 400f ;
 		araba = GameObject.FindGameObjectWithTag("araba");
-		levelNumber = Application.loadedLevelName.ToString ();
+		levelNumber = Application.loadedLevelName;
 		// Scene "level12" yields "12" for the HUD label; other scene names pass through unchanged.
 		levelNumber = levelNumber.Replace("level" ,string.Empty);
 		gameFinishMenu = GameObject.Find ("finishmenu");
