@@ -5,9 +5,6 @@ namespace GoogleMobileAds.Api
     /// </summary>
     public enum Gender
     {
-        /// <summary>
-        /// Gender values that can go with an ad request.
-        /// </summary>
         Unknown,
         Male,
         Female
